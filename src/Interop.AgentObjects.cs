@@ -24,18 +24,17 @@ namespace AgentObjects
 		private System.Runtime.InteropServices.ComTypes.IConnectionPoint
 			m_ConnectionPoint;
 		/// <summary>
-		/// This connects to the event interface named by the GUID below. It runs only from an add
+		/// This connects to the event interface _AgentEvents, by its GUID. It runs only from an add
 		/// accessor, under the lock, and only while m_ConnectionPoint is null.
 		/// </summary>
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pIConnectionPoint = null;
-			System.Guid tmp = new System.Guid(new byte[] { 0xd4, 0x8b, 0xbe, 0xf5, 0xe6, 0x7d
-				, 0xd0, 0x11, 0x91, 0xfe, 0x0, 0xc0, 0x4f, 0xd7, 0x1, 0xa5 });
+			System.Guid eventsInterfaceId = typeof(AgentObjects._AgentEvents).GUID;
 			// A failure here propagates out of the add accessor that called Init.
 			// m_ConnectionPoint and the list then stay null, so the next add tries again.
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pIConnectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pIConnectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out pIConnectionPoint);
+			m_ConnectionPoint = pIConnectionPoint;
 			// The list is created only after the connection point has been found, so the two
 			// fields are null together or set together.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
