@@ -57,22 +57,22 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
 					// Advise comes before the helper is recorded. If it throws, nothing has been
 					// added to the list, so remove never meets a helper whose cookie was never
 					// issued.
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 					// The cookie identifies this one subscription, and remove passes it to
 					// Unadvise to detach only this sink.
-					tmp.m_dwCookie = dwCookie;
+					sinkHelper.m_dwCookie = dwCookie;
 					// Only this one delegate field is set on the helper and the others stay null,
 					// which is how remove tells which event a helper belongs to. Each add creates
 					// its own helper and its own subscription, even for a handler that is already
 					// attached.
-					tmp.m_ActivateInputDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					sinkHelper.m_ActivateInputDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -140,13 +140,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_DeactivateInputDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_DeactivateInputDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -197,13 +197,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_ClickDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_ClickDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -254,13 +254,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_DblClickDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_DblClickDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -311,13 +311,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_DragStartDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_DragStartDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -368,13 +368,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_DragCompleteDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_DragCompleteDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -425,13 +425,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_ShowDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_ShowDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -482,13 +482,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_HideDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_HideDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -539,13 +539,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_RequestStartDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_RequestStartDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -596,13 +596,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_RequestCompleteDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_RequestCompleteDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -653,13 +653,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_RestartDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_RestartDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -710,13 +710,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_ShutdownDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_ShutdownDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -767,13 +767,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_BookmarkDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_BookmarkDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -824,13 +824,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_CommandDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_CommandDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -881,13 +881,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_IdleStartDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_IdleStartDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -938,13 +938,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_IdleCompleteDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_IdleCompleteDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -995,13 +995,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_MoveDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_MoveDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -1052,13 +1052,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_SizeDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_SizeDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -1109,13 +1109,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_BalloonShowDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_BalloonShowDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -1166,13 +1166,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_BalloonHideDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_BalloonHideDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -1223,13 +1223,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_HelpCompleteDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_HelpCompleteDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -1280,13 +1280,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_ListenStartDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_ListenStartDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -1337,13 +1337,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_ListenCompleteDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_ListenCompleteDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -1394,13 +1394,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_DefaultCharacterChangeDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_DefaultCharacterChangeDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -1452,13 +1452,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_AgentPropertyChangeDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_AgentPropertyChangeDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -1509,13 +1509,13 @@ namespace AgentObjects
 					{
 						Init();
 					}
-					AgentObjects._AgentEvents_SinkHelper tmp = new AgentObjects._AgentEvents_SinkHelper
+					AgentObjects._AgentEvents_SinkHelper sinkHelper = new AgentObjects._AgentEvents_SinkHelper
 						();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(tmp, out dwCookie);
-					tmp.m_dwCookie = dwCookie;
-					tmp.m_ActiveClientChangeDelegate = value;
-					m_aEventSinkHelpers.Add(tmp);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+					sinkHelper.m_dwCookie = dwCookie;
+					sinkHelper.m_ActiveClientChangeDelegate = value;
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
